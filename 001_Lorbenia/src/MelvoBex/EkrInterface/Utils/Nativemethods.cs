@@ -1,0 +1,11 @@
+namespace Lorbenia.MelvoBex.EkrInterface.Utils
+{
+    internal static class NativeMethods
+    {
+        internal const int INTERFACESAFE_FOR_UNTRUSTED_CALLER = 1;
+
+        internal const int INTERFACESAFE_FOR_UNTRUSTED_DATA = 2;
+
+        internal const int S_OK = 0;
+    }
+}

@@ -1,0 +1,9 @@
+namespace Lorbenia.Zep.BCCrypto.Crypto
+{
+    internal interface IAsymmetricCipherKeyPairGenerator
+	{
+		void Init(KeyGenerationParameters parameters);
+
+		AsymmetricCipherKeyPair GenerateKeyPair();
+	}
+}
