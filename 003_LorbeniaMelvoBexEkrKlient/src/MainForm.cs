@@ -744,7 +744,7 @@ namespace Lorbenia.MelvoBex.EkrKlient
             //
             // Separator1
             //
-            this.Separator1.CommandType = CommandType.Separator;
+            this.Separator1.CommandType = Janus.Windows.UI.CommandBars.CommandType.Separator;
             this.Separator1.Key = "Separator";
             this.Separator1.Name = "Separator1";
             this.Separator1.Visible = Janus.Windows.UI.InheritableBoolean.False;
@@ -766,7 +766,7 @@ namespace Lorbenia.MelvoBex.EkrKlient
             this.Separator4,
             this.cmdOknoZavri1});
             this.cmdOkno.CommandStyle = CommandStyle.TextImage;
-            this.cmdOkno.CommandType = CommandType.MdiWindowList;
+            this.cmdOkno.CommandType = Janus.Windows.UI.CommandBars.CommandType.MdiWindowList;
             this.cmdOkno.Key = "cmdOkno";
             this.cmdOkno.MergeOrder = 1;
             this.cmdOkno.Name = "cmdOkno";
@@ -774,7 +774,7 @@ namespace Lorbenia.MelvoBex.EkrKlient
             //
             // Separator4
             //
-            this.Separator4.CommandType = CommandType.Separator;
+            this.Separator4.CommandType = Janus.Windows.UI.CommandBars.CommandType.Separator;
             this.Separator4.Key = "Separator";
             this.Separator4.Name = "Separator4";
             //
@@ -834,7 +834,7 @@ namespace Lorbenia.MelvoBex.EkrKlient
             //
             // Separator6
             //
-            this.Separator6.CommandType = CommandType.Separator;
+            this.Separator6.CommandType = Janus.Windows.UI.CommandBars.CommandType.Separator;
             this.Separator6.Key = "Separator";
             this.Separator6.Name = "Separator6";
             //
@@ -846,7 +846,7 @@ namespace Lorbenia.MelvoBex.EkrKlient
             //
             // Separator2
             //
-            this.Separator2.CommandType = CommandType.Separator;
+            this.Separator2.CommandType = Janus.Windows.UI.CommandBars.CommandType.Separator;
             this.Separator2.Key = "Separator";
             this.Separator2.Name = "Separator2";
             //

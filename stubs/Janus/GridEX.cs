@@ -104,27 +104,31 @@ namespace Janus.Windows.GridEX
             base.OnDataBindingComplete(e);
         }
 
-        // Rows that meet a format condition are drawn in bold; evaluated at each painting, so the
-        // style follows a changed value.
-        protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
+        // Rows that meet a format condition are drawn in bold; evaluated before each row is painted,
+        // so the style follows a changed value. The row's own style is set, since Mono paints the
+        // cells from it and not from the style of the CellFormatting event.
+        protected override void OnRowPrePaint(DataGridViewRowPrePaintEventArgs e)
         {
             if (RootTable != null && e.RowIndex >= 0 && e.RowIndex < Rows.Count)
             {
-                GridEXRow row = new GridEXRow(this, Rows[e.RowIndex]);
+                DataGridViewRow gridRow = Rows[e.RowIndex];
+                GridEXRow row = new GridEXRow(this, gridRow);
+                bool bold = false;
                 foreach (GridEXFormatCondition condition in RootTable.FormatConditions)
                 {
-                    if (condition.FormatStyle.FontBold == TriState.True && condition.Matches(row.Cells[condition.Column.Key].Value))
-                    {
-                        Font font = e.CellStyle.Font ?? Font;
-                        if (boldFont == null || boldFont.Size != font.Size || boldFont.FontFamily.Name != font.FontFamily.Name)
-                        {
-                            boldFont = new Font(font, FontStyle.Bold);
-                        }
-                        e.CellStyle.Font = boldFont;
-                    }
+                    bold |= condition.FormatStyle.FontBold == TriState.True && condition.Matches(row.Cells[condition.Column.Key].Value);
+                }
+                if (bold && boldFont == null)
+                {
+                    boldFont = new Font(Font, FontStyle.Bold);
+                }
+                Font font = bold ? boldFont : null;
+                if (gridRow.DefaultCellStyle.Font != font)
+                {
+                    gridRow.DefaultCellStyle.Font = font;
                 }
             }
-            base.OnCellFormatting(e);
+            base.OnRowPrePaint(e);
         }
     }
 

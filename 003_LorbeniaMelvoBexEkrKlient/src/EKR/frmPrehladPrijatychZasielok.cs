@@ -117,7 +117,7 @@ namespace Lorbenia.MelvoBex.EkrKlient.EKR
             {
                 DataTable dtb = new DataTable();
 
-                dtb.Columns.Add("DatumACasVytvorenia");
+                dtb.Columns.Add("DatumACasVytvorenia", typeof(DateTime));
                 dtb.Columns.Add("Identifikator");
                 dtb.Columns.Add("IdentifikatorBiznisPripadu");
                 dtb.Columns.Add("TypZasielky");

@@ -1,0 +1,146 @@
+namespace Lorbenia.MelvoBex.EkrKlient.EKR
+{
+    using System;
+    using System.Data;
+    using System.IO;
+    using System.Windows.Forms;
+    using Lorbenia.MelvoBex.EkrInterface.Communication;
+    using Lorbenia.MelvoBex.EkrInterface.Portal;
+    using Lorbenia.MelvoBex.EkrKlient.Misc;
+
+    /// <summary>
+    /// Odoslanie podania: XML súbor sa podpíše, zabalí do dokumentu a podania a odošle na portál.
+    /// </summary>
+    public partial class OdoslaniePodania : BaseForm
+    {
+        public OdoslaniePodania()
+        {
+            InitializeComponent();
+
+            NacitajDataTypPodania();
+            NacitajDataModul();
+        }
+
+        #region Nacitanie dat
+        /// <summary>
+        /// Typy podaní, ktoré sa odosielajú (PrijimanyOdosielany 1 alebo 3).
+        /// </summary>
+        private void NacitajDataTypPodania()
+        {
+            if (!MainDialog.Dials.Tables.Contains("EPortalPodanieList"))
+            {
+                MessageBox.Show("Prosím načítajte číselníky");
+                return;
+            }
+            cmbTypPodania.DisplayMember = "ZobrazovanyNazov";
+            cmbTypPodania.ValueMember = "ExternyKod";
+            cmbTypPodania.DataSource = new DataView(MainDialog.Dials.Tables["EPortalPodanieList"], "PrijimanyOdosielany=1 or PrijimanyOdosielany=3", "ZobrazovanyNazov", DataViewRowState.CurrentRows);
+        }
+
+        private void NacitajDataModul()
+        {
+            if (!MainDialog.Dials.Tables.Contains("EPortalModulList"))
+            {
+                MessageBox.Show("Prosím načítajte číselníky");
+                return;
+            }
+            cmbModul.DisplayMember = "ZobrazovanyNazov";
+            cmbModul.ValueMember = "ExternyKod";
+            cmbModul.DataSource = new DataView(MainDialog.Dials.Tables["EPortalModulList"], "", "ZobrazovanyNazov", DataViewRowState.CurrentRows);
+        }
+        #endregion
+
+        #region Udalosti
+        private void btnSubor_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog openFileDialog = new OpenFileDialog();
+            openFileDialog.DefaultExt = ".xml";
+            openFileDialog.Filter = "XML súbor (*.xml)|*.xml|Všetky súbory (*.*)|*.*";
+            if (openFileDialog.ShowDialog() == DialogResult.OK)
+            {
+                tbSubor.Text = openFileDialog.FileName;
+            }
+            openFileDialog.Dispose();
+        }
+
+        private void btnOdoslat_Click(object sender, EventArgs e)
+        {
+            if (!SkontrolujPolia()) return;
+
+            try
+            {
+                Odoslat(File.ReadAllText(tbSubor.Text));
+            }
+            catch (Exception ex)
+            {
+                HandleException(ex);
+            }
+        }
+        #endregion
+
+        #region Metody
+        /// <summary>
+        /// Označí nevyplnené povinné polia; popis je nepovinný.
+        /// </summary>
+        private bool SkontrolujPolia()
+        {
+            errProvider.Clear();
+            bool valid = true;
+            if (cmbTypPodania.SelectedValue == null)
+            {
+                errProvider.SetError(cmbTypPodania, "Vyberte typ podania");
+                valid = false;
+            }
+            if (cmbModul.SelectedValue == null)
+            {
+                errProvider.SetError(cmbModul, "Vyberte modul");
+                valid = false;
+            }
+            if (tbLicencia.Text == "")
+            {
+                errProvider.SetError(tbLicencia, "Zadajte číslo licencie");
+                valid = false;
+            }
+            if (tbIdentifikatorBiznisPripadu.Text == "")
+            {
+                errProvider.SetError(tbIdentifikatorBiznisPripadu, "Zadajte identifikátor biznis prípadu");
+                valid = false;
+            }
+            if (tbSubor.Text == "")
+            {
+                errProvider.SetError(btnSubor, "Vyberte XML súbor");
+                valid = false;
+            }
+            return valid;
+        }
+
+        private void Odoslat(string xmlData)
+        {
+            Cursor = Cursors.WaitCursor;
+            SendRegistrationResult result = new Communication().CreateAndSend(
+                cmbTypPodania.SelectedValue.ToString(),
+                xmlData,
+                tbIdentifikatorBiznisPripadu.Text,
+                tbPopis.Text,
+                tbLicencia.Text,
+                cmbModul.SelectedValue.ToString(),
+                MainDialog.EKRtoken);
+            Cursor = Cursors.Default;
+
+            if (result.Code < 0)
+            {
+                MessageBox.Show(result.Description, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                // After a successful re-login the same submission is sent again.
+                if (result.Code == LoginExpiredCode && MainDialog.LoginExpired())
+                {
+                    Odoslat(xmlData);
+                }
+                return;
+            }
+
+            SetActionState("Podanie bolo odoslané");
+            MessageBox.Show("Podanie bolo odoslané. Identifikátor podania: " + result.Description, Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+        #endregion
+    }
+}
