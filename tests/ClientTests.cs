@@ -263,7 +263,7 @@ namespace Lorbenia.Tests
 
             string id = (string)grid.GetRow().Cells["Identifikator"].Value;
             Click(overview, "btnOtvorit");
-            Assert.Equal(true, Convert.ToBoolean(grid.GetRow().Cells["Precitana"].Value));
+            Assert.True(Convert.ToBoolean(grid.GetRow().Cells["Precitana"].Value));
             frmPrijataZasielkaDetail detail = Child<frmPrijataZasielkaDetail>();
             Assert.Equal("Prijatá zásielka " + id, detail.Text);
             Assert.Equal(new[] { "Detail", "Xml" }, Find<TabControl>(detail, "tabContPrijatyDokument").TabPages.Cast<TabPage>().Select(p => p.Text));
