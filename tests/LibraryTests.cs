@@ -19,7 +19,7 @@ namespace Lorbenia.Tests
         const string Ds = "http://www.w3.org/2000/09/xmldsig#";
         const string Xzep = "http://www.lorbenia.example/ep/signature_formats/xades_zep/v1.1";
 
-        static readonly string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Lorbenia", "EkrInterface");
+        static readonly string folder = PortalFixture.LibraryFolder;
         static readonly string[] files = { "Main.config", "Dials.xml" };
         readonly string backup = Path.Combine(Path.GetTempPath(), "ekr-backup-" + Guid.NewGuid().ToString("N"));
         readonly string logDir = Path.Combine(Path.GetTempPath(), "ekr-log-" + Guid.NewGuid().ToString("N"));
@@ -30,7 +30,7 @@ namespace Lorbenia.Tests
             Directory.CreateDirectory(backup);
             foreach (string f in files)
                 if (File.Exists(Path.Combine(folder, f))) File.Move(Path.Combine(folder, f), Path.Combine(backup, f));
-            File.Copy(Path.Combine(RepoRoot, "002_LorbeniaMelvoBexEkrInterfaceSetu", "Main.config"), Path.Combine(folder, "Main.config"));
+            File.Copy(PortalFixture.FindUp(Path.Combine("002_LorbeniaMelvoBexEkrInterfaceSetu", "Main.config")), Path.Combine(folder, "Main.config"));
         }
 
         public void Dispose()
@@ -42,16 +42,6 @@ namespace Lorbenia.Tests
             }
             Directory.Delete(backup, true);
             if (Directory.Exists(logDir)) Directory.Delete(logDir, true);
-        }
-
-        static string RepoRoot
-        {
-            get
-            {
-                string dir = AppDomain.CurrentDomain.BaseDirectory;
-                while (!File.Exists(Path.Combine(dir, "Lorbenia.sln"))) dir = Path.GetDirectoryName(dir);
-                return dir;
-            }
         }
 
         void enableLog()

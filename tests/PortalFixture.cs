@@ -43,7 +43,7 @@ public class PortalFixture : IDisposable
         File.WriteAllText(Path.Combine(LibraryFolder, "Main.config"), config.Replace("http://localhost:8731/PortalService.asmx", Url));
     }
 
-    static string FindUp(string relative)
+    internal static string FindUp(string relative)
     {
         for (var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); dir != null; dir = dir.Parent)
             if (File.Exists(Path.Combine(dir.FullName, relative))) return Path.Combine(dir.FullName, relative);

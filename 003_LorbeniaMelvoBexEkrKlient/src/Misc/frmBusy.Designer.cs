@@ -28,19 +28,7 @@ namespace Lorbenia.MelvoBex.EkrKlient.Misc
         /// </summary>
         private void InitializeComponent()
         {
-            this.lblCakajte = new System.Windows.Forms.Label();
             this.SuspendLayout();
-            // 
-            // lblCakajte
-            // 
-            this.lblCakajte.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lblCakajte.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lblCakajte.Location = new System.Drawing.Point(0, 0);
-            this.lblCakajte.Name = "lblCakajte";
-            this.lblCakajte.Size = new System.Drawing.Size(250, 50);
-            this.lblCakajte.TabIndex = 0;
-            this.lblCakajte.Text = "Čakajte prosím...";
-            this.lblCakajte.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // frmBusy
             // 
@@ -48,7 +36,6 @@ namespace Lorbenia.MelvoBex.EkrKlient.Misc
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(250, 50);
             this.ControlBox = false;
-            this.Controls.Add(this.lblCakajte);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "frmBusy";
             this.ShowInTaskbar = false;
@@ -61,6 +48,5 @@ namespace Lorbenia.MelvoBex.EkrKlient.Misc
 
         #endregion
 
-        private System.Windows.Forms.Label lblCakajte;
     }
 }

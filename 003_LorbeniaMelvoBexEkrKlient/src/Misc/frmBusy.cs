@@ -2,6 +2,7 @@ namespace Lorbenia.MelvoBex.EkrKlient.Misc
 {
     using System;
     using System.Collections.Generic;
+    using System.Drawing;
     using System.Threading;
     using System.Windows.Forms;
 
@@ -16,10 +17,13 @@ namespace Lorbenia.MelvoBex.EkrKlient.Misc
         {
             InitializeComponent();
 
-            // The caller ends this window by aborting its thread. Under Mono a modal window
-            // disables the windows of every thread, and an aborted modal loop leaves them disabled.
-            // So the thread is watched: when it ends, the main window's thread enables again the
-            // windows that were enabled before.
+            // The caller ends this window by aborting its thread. Under Mono an abort in the middle
+            // of creating or drawing a window leaves the window system half done and the program
+            // hung, and an aborted modal loop leaves the window open and the windows it disabled
+            // (those of every thread) disabled. So this window has no child windows, does all its
+            // window work in finally blocks, where an abort waits until the block ends, and closes
+            // itself when it sees the abort. When the thread has ended, the main window's thread
+            // enables again the windows that were enabled before.
             foreach (Form form in Application.OpenForms)
             {
                 if (!form.Enabled) disabledBefore.Add(form);
@@ -32,14 +36,32 @@ namespace Lorbenia.MelvoBex.EkrKlient.Misc
             });
         }
 
+        protected override void CreateHandle()
+        {
+            try { }
+            finally { base.CreateHandle(); }
+        }
+
+        protected override void WndProc(ref Message m)
+        {
+            try { }
+            finally { base.WndProc(ref m); }
+        }
+
+        protected override void SetVisibleCore(bool value)
+        {
+            try { }
+            finally { base.SetVisibleCore(value); }
+        }
+
         protected override void OnShown(EventArgs e)
         {
             base.OnShown(e);
-            // Once shown, the abort is caught here and turned into closing the window, because an
-            // aborted modal loop under Mono leaves the window open.
+            // Runs inside SetVisibleCore, so the abort waits: the window sees it requested, then
+            // takes itself off the screen on its own thread.
             try
             {
-                while (true)
+                while ((Thread.CurrentThread.ThreadState & ThreadState.AbortRequested) == 0)
                 {
                     Application.DoEvents();
                     Thread.Sleep(50);
@@ -48,8 +70,16 @@ namespace Lorbenia.MelvoBex.EkrKlient.Misc
             catch (ThreadAbortException)
             {
                 Thread.ResetAbort();
-                Close();
             }
+            Hide();
+            Close();
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            e.Graphics.DrawRectangle(SystemPens.ControlDark, 0, 0, ClientSize.Width - 1, ClientSize.Height - 1);
+            TextRenderer.DrawText(e.Graphics, "Čakajte prosím...", Font, ClientRectangle, ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
         }
 
         private void povolitOkna()
