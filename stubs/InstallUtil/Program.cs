@@ -2,7 +2,8 @@
 // Mono's installutil hands no /name=value parameters to the installer's Context and runs Install for
 // /u too, so this host does what InstallUtil does: it runs every [RunInstaller(true)] installer of
 // the assembly - Install, then Commit - keeping the saved state in <assembly>.InstallState, and with
-// /u runs Uninstall with that state. Mono's Installer.Install/Commit/Uninstall raise none of the
+// /u runs Uninstall with that state. Values reach the Context as typed (Mono's InstallContext parser
+// lower-cases them). Mono's Installer.Install/Commit/Uninstall raise none of the
 // OnBefore/OnAfter events, so the host calls those methods itself, as Mono's installutil does.
 using System;
 using System.Collections;
@@ -46,7 +47,12 @@ static class Program
                 if (!typeof(Installer).IsAssignableFrom(type) || run == null || !run.RunInstaller) continue;
 
                 Installer installer = (Installer)Activator.CreateInstance(type);
-                installer.Context = new InstallContext(null, parameters.ToArray());
+                installer.Context = new InstallContext();
+                foreach (string parameter in parameters)
+                {
+                    int equals = parameter.IndexOf('=');
+                    installer.Context.Parameters[equals < 0 ? parameter : parameter.Substring(0, equals)] = equals < 0 ? "true" : parameter.Substring(equals + 1);
+                }
                 Hashtable saved = state.ContainsKey(type.FullName) ? (Hashtable)state[type.FullName] : new Hashtable();
                 state[type.FullName] = saved;
                 Console.WriteLine((uninstall ? "Uninstall: " : "Install: ") + type.FullName);
