@@ -17,36 +17,25 @@ namespace Lorbenia.MelvoBex.EkrKlient.EKR
         {
             InitializeComponent();
 
-            NacitajDataTypPodania();
-            NacitajDataModul();
+            // Typy podaní, ktoré sa odosielajú (PrijimanyOdosielany 1 alebo 3), a moduly.
+            NacitajCiselnik(cmbTypPodania, "EPortalPodanieList", "PrijimanyOdosielany=1 or PrijimanyOdosielany=3");
+            NacitajCiselnik(cmbModul, "EPortalModulList", "");
         }
 
         #region Nacitanie dat
         /// <summary>
-        /// Typy podaní, ktoré sa odosielajú (PrijimanyOdosielany 1 alebo 3).
+        /// Naplní výber riadkami tabuľky číselníka, ktoré spĺňajú filter.
         /// </summary>
-        private void NacitajDataTypPodania()
+        private void NacitajCiselnik(ComboBox comboBox, string table, string filter)
         {
-            if (!MainDialog.Dials.Tables.Contains("EPortalPodanieList"))
+            if (!MainDialog.Dials.Tables.Contains(table))
             {
                 MessageBox.Show("Prosím načítajte číselníky");
                 return;
             }
-            cmbTypPodania.DisplayMember = "ZobrazovanyNazov";
-            cmbTypPodania.ValueMember = "ExternyKod";
-            cmbTypPodania.DataSource = new DataView(MainDialog.Dials.Tables["EPortalPodanieList"], "PrijimanyOdosielany=1 or PrijimanyOdosielany=3", "ZobrazovanyNazov", DataViewRowState.CurrentRows);
-        }
-
-        private void NacitajDataModul()
-        {
-            if (!MainDialog.Dials.Tables.Contains("EPortalModulList"))
-            {
-                MessageBox.Show("Prosím načítajte číselníky");
-                return;
-            }
-            cmbModul.DisplayMember = "ZobrazovanyNazov";
-            cmbModul.ValueMember = "ExternyKod";
-            cmbModul.DataSource = new DataView(MainDialog.Dials.Tables["EPortalModulList"], "", "ZobrazovanyNazov", DataViewRowState.CurrentRows);
+            comboBox.DisplayMember = "ZobrazovanyNazov";
+            comboBox.ValueMember = "ExternyKod";
+            comboBox.DataSource = new DataView(MainDialog.Dials.Tables[table], filter, "ZobrazovanyNazov", DataViewRowState.CurrentRows);
         }
         #endregion
 
