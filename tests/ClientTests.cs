@@ -290,6 +290,8 @@ namespace Lorbenia.Tests
             Assert.Contains("\t<a>2</a>", text.Text);
             Find<RadioButton>(panel, "rbNepodpisany").Checked = true;
             Assert.Contains("<b>1</b>", text.Text);
+            panel.Xml = "<?xml version=\"1.0\"?><!-- c --><a><b>1</b></a>";
+            Assert.Contains("\t<b>1</b>", text.Text);
             panel.Xml = "<a>";
             Pump();
             Assert.Equal("", text.Text);
@@ -299,7 +301,7 @@ namespace Lorbenia.Tests
         [Fact]
         public void PagerKeepsPagesInBoundsAndKeepsTheFirstRecordWhenPageSizeChanges()
         {
-            Pager pager = new Pager { PagingOptions = "10;20;50" };
+            Pager pager = new Pager { PagingOptions = "10;20;50", PagingEnabled = true };
             main.Controls.Add(pager);
             List<long> pages = new List<long>();
             pager.PageChanged += (page, size) => pages.Add(page);
@@ -317,6 +319,9 @@ namespace Lorbenia.Tests
             Assert.Equal("10;15;20;50", pager.PagingOptions);
             pager.TotalRecords = 0;
             Assert.Equal(1, pager.TotalPages);
+            pager.PagingEnabled = false;
+            pager.TotalRecords = 45;
+            Assert.False(Find<Button>(pager, "btnNextPage").Enabled);
         }
 
         [Fact]

@@ -115,6 +115,28 @@ namespace Lorbenia.Tests
             Assert.Equal("EnvSig2", doc.SelectSingleNode("//x:DataEnvelopeAttributes[@TargetSignatureId='Sig2']/x:DataEnvelopeId", ns).InnerText);
             Assert.Equal(1, doc.SelectNodes("/x:DataSignatures/ds:Object", ns).Count);
             Assert.Equal(2, doc.SelectNodes("/x:DataSignatures/ds:Signature", ns).Count);
+
+            // the next document holds only the envelopes added since
+            comm.ClearDataEnvelopes();
+            comm.AddDataEnvelope(envelope("Sig1", "Obj3", "<a xmlns=\"urn:a\">3</a>"));
+            doc.LoadXml(comm.CreateDocument("urn:doc", "DOC2", "Dokument"));
+            Assert.Equal(1, doc.SelectNodes("//x:DataEnvelopeAttributes", ns).Count);
+            Assert.Equal("Obj3", doc.SelectSingleNode("/x:DataSignatures/ds:Object/@Id", ns).Value);
+            Assert.Equal(1, doc.SelectNodes("/x:DataSignatures/ds:Signature", ns).Count);
+        }
+
+        [Fact]
+        public void AdminAndCommunicationAreNotMarkedSafeForScripting()
+        {
+            Guid riid = Guid.Empty;
+            Admin admin = new Admin();
+            admin.GetInterfaceSafetyOptions(ref riid, out int supported, out int enabled);
+            Assert.Equal(0, enabled);
+            Assert.NotEqual(0, admin.SetInterfaceSafetyOptions(ref riid, 3, 3));
+            Communication comm = new Communication();
+            comm.GetInterfaceSafetyOptions(ref riid, out supported, out enabled);
+            Assert.Equal(0, enabled);
+            Assert.NotEqual(0, comm.SetInterfaceSafetyOptions(ref riid, 3, 3));
         }
 
         [Theory]
@@ -194,6 +216,22 @@ namespace Lorbenia.Tests
             // component, which Mono cannot create.
             Assert.Equal(-3, comm.CreateAndSend(type, "<a />", "BI", "Popis", "L1", "M1", "token").Code);
             Assert.Equal(-3, comm.CreateAndSend(type + ".1", "<a />", "BI", "Popis", "L1", "M1", "token").Code);
+
+            // an expired object row before the valid one: name, XSD and XSLT come from the valid row
+            MethodInfo find = typeof(Communication).GetMethod("findObjectAndDocument", BindingFlags.NonPublic | BindingFlags.Instance);
+            object[] found = { type, null, null, null, null, null, null, null, null };
+            Assert.True((bool)find.Invoke(comm, found));
+            System.Data.DataTable objects = ds.Tables["EPortalObjektList"];
+            if (!objects.Columns.Contains("PlatnyDoUTC")) objects.Columns.Add("PlatnyDoUTC");
+            System.Data.DataRow expired = objects.NewRow();
+            expired.ItemArray = objects.Select("Nazov = '" + found[3] + "'")[0].ItemArray;
+            expired["Nazov"] = "Neplatný";
+            expired["PlatnyDoUTC"] = "2021-01-01T00:00:00+00:00";
+            objects.Rows.InsertAt(expired, 0);
+            ds.WriteXml(dials);
+            object[] again = { type, null, null, null, null, null, null, null, null };
+            Assert.True((bool)find.Invoke(comm, again));
+            Assert.Equal(found[3], again[3]);
         }
 
         [Fact]

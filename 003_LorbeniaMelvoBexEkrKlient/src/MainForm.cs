@@ -221,9 +221,9 @@ namespace Lorbenia.MelvoBex.EkrKlient
                     return "";
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                return ex.Message;
+                return "";
             }
         }
         #endregion
@@ -330,6 +330,8 @@ namespace Lorbenia.MelvoBex.EkrKlient
                             this.SetActionState("Nepodarilo sa importovať konfiguračný súbor!");
                         }
                     }
+                    openFileDialog.Dispose();
+                    openFileDialog = null;
                     break;
                 case "cmdMoznosti":
                     // The options dialog is modal. Code lists and the token are not reloaded after

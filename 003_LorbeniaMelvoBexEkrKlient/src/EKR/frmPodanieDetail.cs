@@ -50,6 +50,7 @@ namespace Lorbenia.MelvoBex.EkrKlient.EKR
         public void FormDoInitialize(string idPodania)
         {
             _idPodania = idPodania;
+            this.Text = GetText(_idPodania);
         }
 
         public void FormDoInitialize(System.Data.DataRow podanieDataRow)
@@ -68,8 +69,9 @@ namespace Lorbenia.MelvoBex.EkrKlient.EKR
         }
 
         /// <summary>
-        /// Returns false when there is no identifier or the portal reports an error code; the Load
-        /// handler stores the result in CallSucceeded.
+        /// Returns false when there is no identifier or the portal reports an error code (after an
+        /// expired login and a re-login, the retried load's result); the Load handler stores the
+        /// result in CallSucceeded.
         /// </summary>
         private bool loadDetailPodania()
         {
@@ -84,13 +86,13 @@ namespace Lorbenia.MelvoBex.EkrKlient.EKR
             if (xml.Code < 0)
             {
                 MessageBox.Show(xml.Description, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                // After an expired login and a successful re-login, the load is retried, but this
-                // call still returns false regardless of the retry's result.
+                // After an expired login and a successful re-login, the load is retried and its
+                // result is returned.
                 if (xml.Code == LoginExpiredCode)
                 {
                     if (MainDialog.LoginExpired())
                     {
-                        loadDetailPodania();
+                        return loadDetailPodania();
                     }
                 }
                 return false;

@@ -113,6 +113,7 @@ namespace Lorbenia.MelvoBex.EkrKlient.EKR {
 			this.gridPager.Location = new System.Drawing.Point(0, 379);
 			this.gridPager.Name = "gridPager";
 			this.gridPager.Padding = new System.Windows.Forms.Padding(2);
+			this.gridPager.PagingEnabled = true;
 			this.gridPager.PagingOptions = "10;20;50;100;200";
 			this.gridPager.RecordsPerPage = 10;
 			this.gridPager.Size = new System.Drawing.Size(842, 27);

@@ -182,9 +182,8 @@ namespace Lorbenia.MelvoBex.EkrKlient.EKR {
 					dgHistoria.RootTable.Columns["Simple"].Visible = false;
 				}
 				dgHistoria.Update();
-				// If the detail list was null, the rows are skipped, but RegistrationList is still
-				// read here for TotalCount.
-				gridPager.TotalRecords = result.RegistrationList.TotalCount;
+				// Without a RegistrationList there are no records to page through.
+				gridPager.TotalRecords = result.RegistrationList != null ? result.RegistrationList.TotalCount : 0;
 
 			} catch (Exception ex) {
 				MessageBox.Show(ex.Message, "Neznáma chyba", MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -147,7 +147,7 @@ namespace Lorbenia.MelvoBex.EkrKlient.EKR
 
                 if (result == null)
                 {
-                    MessageBox.Show(result.Description, "Neznáma chyba", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(comm.ErrorMessage, "Neznáma chyba", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                     return;
                 }
@@ -220,7 +220,7 @@ namespace Lorbenia.MelvoBex.EkrKlient.EKR
                     gridMain.RootTable.Columns["ModulExternyKod"].Visible = false;
                 }
 
-                gridPager.TotalRecords = result.ConsignmentList.TotalCount;
+                gridPager.TotalRecords = result.ConsignmentList != null ? result.ConsignmentList.TotalCount : 0;
 
             }
             catch (Exception ex)
@@ -663,6 +663,7 @@ namespace Lorbenia.MelvoBex.EkrKlient.EKR
             this.gridPager.Location = new System.Drawing.Point(0, 515);
             this.gridPager.Name = "gridPager";
             this.gridPager.Padding = new System.Windows.Forms.Padding(2);
+            this.gridPager.PagingEnabled = true;
             this.gridPager.PagingOptions = "10;20;50;100;200";
             this.gridPager.RecordsPerPage = 10;
             this.gridPager.Size = new System.Drawing.Size(842, 27);

@@ -46,6 +46,7 @@ namespace Lorbenia.MelvoBex.EkrKlient.EKR {
         /// <param name="idZasielky">identifikator zasielky</param>
         public void FormDoInitialize(string idZasielky){
             this.idZasielky = idZasielky;
+            this.Text = GetText(idZasielky);
         }
 
 

@@ -743,7 +743,7 @@ namespace Lorbenia.MelvoBex.EkrKlient.Misc
 
 			lblTotalPages.Text = totalPages.ToString();
 
-			SetPagingButtonsEnabledState(true);
+			SetPagingButtonsEnabledState(pagingEnabled);
 		}
 
 		/// <summary>
@@ -757,7 +757,7 @@ namespace Lorbenia.MelvoBex.EkrKlient.Misc
 			tbCurrentPage.Text = currentPage.ToString();
 			tbCurrentPage.SelectAll();
 
-			SetPagingButtonsEnabledState(true);
+			SetPagingButtonsEnabledState(pagingEnabled);
 			
 			if ((generateEvent) && (PageChanged != null)) 
 				PageChanged(this.currentPage, this.RecordsPerPage);

@@ -39,9 +39,10 @@ namespace Lorbenia.MelvoBex.EkrKlient.Misc
             set 
             { 
                 _xml = value;
-                // Only the unsigned XML refreshes the display here; SignedXml is formatted only
-                // when the user switches the radio buttons.
-                tbXML.Text = nastavitCitatelnuFormu(value);
+                // The unsigned XML refreshes the display only while it is the selected version;
+                // SignedXml is formatted only when the user switches the radio buttons.
+                if (rbNepodpisany.Checked)
+                    tbXML.Text = nastavitCitatelnuFormu(value);
             }
         }
 
@@ -109,10 +110,12 @@ namespace Lorbenia.MelvoBex.EkrKlient.Misc
                 xtw.Formatting = Formatting.Indented;
                 xtw.Indentation = 1;
                 xtw.IndentChar = '\t';
-                // The first Read positions the reader on the first node; WriteNode then copies
-                // that node and the siblings that follow it to the end of the document.
+                // The first Read positions the reader on the first node; each WriteNode copies
+                // one node with its subtree, so the loop copies the declaration, comments and
+                // root element to the end of the document.
                 xtr.Read();
-                xtw.WriteNode(xtr, false);
+                while (!xtr.EOF)
+                    xtw.WriteNode(xtr, false);
                 xtw.Close();
                 return sw.ToString();
             }
@@ -148,6 +151,7 @@ namespace Lorbenia.MelvoBex.EkrKlient.Misc
                 // file keeps its original layout.
                 File.WriteAllText(sd.FileName, (rbNepodpisany.Checked ? _xml : _signedXml));
             }
+            sd.Dispose();
         }
 
         /// <summary>

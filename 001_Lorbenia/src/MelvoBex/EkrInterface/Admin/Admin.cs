@@ -50,23 +50,26 @@ namespace Lorbenia.MelvoBex.EkrInterface.Admin
 
             Microsoft.Win32.RegistryKey regKey = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(sb.ToString(), true);
             regKey.DeleteSubKey(@"Control", false);
-            regKey.OpenSubKey("InprocServer32", true); regKey.DeleteSubKey(@"CodeBase", false);
+            Microsoft.Win32.RegistryKey inprocServer32 = regKey.OpenSubKey("InprocServer32", true);
+            inprocServer32.DeleteValue(@"CodeBase", false);
+
+            inprocServer32.Close();
 
             regKey.Close();
         }
 
-        //interface zabezpeceni pro powershell
+        //interface zabezpeceni: objekt se nehlasi jako bezpecny pro neduveryhodne volajici ani data
         public int GetInterfaceSafetyOptions(ref Guid riid, out int pdwSupportedOptions, out int pdwEnabledOptions)
         {
-            pdwSupportedOptions = (NativeMethods.INTERFACESAFE_FOR_UNTRUSTED_CALLER | NativeMethods.INTERFACESAFE_FOR_UNTRUSTED_DATA);
-            pdwEnabledOptions = (NativeMethods.INTERFACESAFE_FOR_UNTRUSTED_CALLER | NativeMethods.INTERFACESAFE_FOR_UNTRUSTED_DATA);
+            pdwSupportedOptions = 0;
+            pdwEnabledOptions = 0;
             return NativeMethods.S_OK;
 
         }
 
         public int SetInterfaceSafetyOptions(ref Guid riid, int dwOptionSetMask, int dwEnabledOptions)
         {
-            return NativeMethods.S_OK;
+            return (dwOptionSetMask & dwEnabledOptions) == 0 ? NativeMethods.S_OK : NativeMethods.E_FAIL;
         }
 
         //privatni atributy

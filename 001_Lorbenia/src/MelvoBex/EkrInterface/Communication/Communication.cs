@@ -86,21 +86,22 @@ namespace Lorbenia.MelvoBex.EkrInterface.Communication
       RegistryKey k = Registry.ClassesRoot.OpenSubKey(sb.ToString(), true);
       k.DeleteSubKey("Control", false);
       RegistryKey ctrl = k.OpenSubKey("InprocServer32", true);
-      k.DeleteSubKey("CodeBase", false);
+      ctrl.DeleteValue("CodeBase", false);
+      ctrl.Close();
       k.Close();
     }
 
     public int GetInterfaceSafetyOptions(ref Guid riid, out int pdwSupportedOptions, out int pdwEnabledOptions)
     {
-      pdwSupportedOptions = 3;
-      pdwEnabledOptions = 3;
+      pdwSupportedOptions = 0;
+      pdwEnabledOptions = 0;
 
       return 0;
     }
 
     public int SetInterfaceSafetyOptions(ref Guid riid, int dwOptionSetMask, int dwEnabledOptions)
     {
-      return 0;
+      return (dwOptionSetMask & dwEnabledOptions) == 0 ? NativeMethods.S_OK : NativeMethods.E_FAIL;
     }
 
     public Portal.LoginResult LoginC(string signedDocument)
@@ -1730,6 +1731,7 @@ namespace Lorbenia.MelvoBex.EkrInterface.Communication
         dr = ds.Tables["EPortalObjektList"].Select("Kod = '" + KodEPortalTypObjektuVramciTypuDokumentu + "' AND PlatnyOdUTC <= '" + System.DateTime.Now.ToString("yyyy-MM-ddTHH:mm:sszzz") + "'");
 
         KodEPortalTypObjektuVramciTypuDokumentu = -1;
+        DataRow objekt = null;
         for (int i = 0; i < dr.Length; i++)
         {
           if (dr[i].Table.Columns.Contains("PlatnyDoUTC") && (dr[i]["PlatnyDoUTC"].ToString().Length > 0))
@@ -1737,12 +1739,14 @@ namespace Lorbenia.MelvoBex.EkrInterface.Communication
             if (DateTime.Parse(dr[i]["PlatnyDoUTC"].ToString()) >= System.DateTime.Now)
             {
               KodEPortalTypObjektuVramciTypuDokumentu = Convert.ToInt32(dr[i]["Kod"].ToString());
+              objekt = dr[i];
               break;
             }
           }
           else
           {
             KodEPortalTypObjektuVramciTypuDokumentu = Convert.ToInt32(dr[i]["Kod"].ToString());
+            objekt = dr[i];
             break;
           }
         }
@@ -1754,12 +1758,12 @@ namespace Lorbenia.MelvoBex.EkrInterface.Communication
           return false;
         }
 
-        nazov = dr[0]["Nazov"].ToString();
-        xsdUri = dr[0]["XSDUri"].ToString();
-        xsdData = dr[0]["XSDData"].ToString();
-        xsdNSUri = dr[0]["XSDNSUri"].ToString();
-        xsltData = dr[0]["XSLTData"].ToString();
-        xsltUri = dr[0]["XSLTUri"].ToString();
+        nazov = objekt["Nazov"].ToString();
+        xsdUri = objekt["XSDUri"].ToString();
+        xsdData = objekt["XSDData"].ToString();
+        xsdNSUri = objekt["XSDNSUri"].ToString();
+        xsltData = objekt["XSLTData"].ToString();
+        xsltUri = objekt["XSLTUri"].ToString();
 
         return true;
       }
@@ -1846,6 +1850,7 @@ namespace Lorbenia.MelvoBex.EkrInterface.Communication
     {
       outMesDocument = null;
       MESError result = MESError.Ok;
+      dataObjects.Clear(); dataObjectsHash.Clear(); signatureObjects.Clear(); dispatchDataObjects.Clear(); dataEnvelopeAttrs.Clear();
 
       result = parseXadesDocs(inDataEnvelope);
       if (result != MESError.Ok) return result;

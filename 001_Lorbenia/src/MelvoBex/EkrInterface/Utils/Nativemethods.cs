@@ -7,5 +7,7 @@ namespace Lorbenia.MelvoBex.EkrInterface.Utils
         internal const int INTERFACESAFE_FOR_UNTRUSTED_DATA = 2;
 
         internal const int S_OK = 0;
+
+        internal const int E_FAIL = unchecked((int)0x80004005);
     }
 }
