@@ -30,7 +30,7 @@ namespace Lorbenia.Tests
             Directory.CreateDirectory(backup);
             foreach (string f in files)
                 if (File.Exists(Path.Combine(folder, f))) File.Move(Path.Combine(folder, f), Path.Combine(backup, f));
-            File.Copy(PortalFixture.FindUp(Path.Combine("002_LorbeniaMelvoBexEkrInterfaceSetu", "Main.config")), Path.Combine(folder, "Main.config"));
+            File.Copy(PortalFixture.FindUp(Path.Combine("Lorbenia.MelvoBex.EkrInterfaceSetupInstallerClass", "Main.config")), Path.Combine(folder, "Main.config"));
         }
 
         public void Dispose()

@@ -39,7 +39,7 @@ public class PortalFixture : IDisposable
             string path = Path.Combine(LibraryFolder, kept[i]);
             if (File.Exists(path)) backup[i] = File.ReadAllBytes(path);
         }
-        string config = File.ReadAllText(FindUp(Path.Combine("002_LorbeniaMelvoBexEkrInterfaceSetu", "Main.config")));
+        string config = File.ReadAllText(FindUp(Path.Combine("Lorbenia.MelvoBex.EkrInterfaceSetupInstallerClass", "Main.config")));
         File.WriteAllText(Path.Combine(LibraryFolder, "Main.config"), config.Replace("http://localhost:8731/PortalService.asmx", Url));
     }
 
