@@ -151,10 +151,10 @@ namespace Lorbenia.MelvoBex.EkrInterface.Admin
         {
             try
             {
-                PortalService communication = new PortalService();
+                PortalService portal = new PortalService();
 
                 //nastaveni URL adresy
-                communication.Url = config.Url;
+                portal.Url = config.Url;
                 if (config.AcceptInvalidSSL)
                 {
                     ServicePointManager.ServerCertificateValidationCallback += new RemoteCertificateValidationCallback(SslCertClass.CertValidation);
@@ -175,18 +175,18 @@ namespace Lorbenia.MelvoBex.EkrInterface.Admin
                     else
                         proxy.Credentials = CredentialCache.DefaultCredentials;
 
-                    communication.Proxy = proxy;
+                    portal.Proxy = proxy;
                 }
                 
 
                 string checksum = "0";
                 if (File.Exists(Path.Combine(pathToFolder, "Dials.xml")))
                 {
-                    string d = File.ReadAllText(Path.Combine(pathToFolder, "Dials.xml"));
+                    string dials = File.ReadAllText(Path.Combine(pathToFolder, "Dials.xml"));
                     SHA256Managed sha = new SHA256Managed();
-                    checksum = Convert.ToBase64String(sha.ComputeHash(Encoding.UTF8.GetBytes(d)));
+                    checksum = Convert.ToBase64String(sha.ComputeHash(Encoding.UTF8.GetBytes(dials)));
                 }
-                string ret = communication.DialsGet(checksum);
+                string ret = portal.DialsGet(checksum);
                 if (ret == "") throw (new Exception("Can't get dials."));
                 if (ret == "1") return true;
 
