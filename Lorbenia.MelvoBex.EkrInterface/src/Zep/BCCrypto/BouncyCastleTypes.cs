@@ -4,7 +4,3 @@ global using ICipherParameters = Org.BouncyCastle.Crypto.ICipherParameters;
 global using KeyGenerationParameters = Org.BouncyCastle.Crypto.KeyGenerationParameters;
 global using AsymmetricCipherKeyPair = Org.BouncyCastle.Crypto.AsymmetricCipherKeyPair;
 global using BigInteger = Org.BouncyCastle.Math.BigInteger;
-
-namespace Lorbenia.Zep.BCCrypto.Math
-{
-}

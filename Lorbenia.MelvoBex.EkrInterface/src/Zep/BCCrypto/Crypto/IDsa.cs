@@ -1,5 +1,3 @@
-using Lorbenia.Zep.BCCrypto.Math;
-
 namespace Lorbenia.Zep.BCCrypto.Crypto
 {
 	/*
