@@ -336,8 +336,8 @@ namespace Lorbenia.MelvoBex.EkrKlient
                 case "cmdMoznosti":
                     // The options dialog is modal. Code lists and the token are not reloaded after
                     // it closes.
-                    EKR.Konfiguracia kongiguracia = new EKR.Konfiguracia();
-                    kongiguracia.ShowDialog();
+                    EKR.Konfiguracia konfiguracia = new EKR.Konfiguracia();
+                    konfiguracia.ShowDialog();
                     break;
                 case "cmdEKRLogin":
                     LoginExpired();
