@@ -452,7 +452,7 @@ namespace Lorbenia.MelvoBex.EkrKlient
 		//------------------------------------------------------------------------------
 		private bool RefreshCIS()
         {
-            bool flag = false;
+            bool loaded = false;
             try
             {
                 // A fresh DataSet is created on every load so tables from an earlier load are not
@@ -462,14 +462,14 @@ namespace Lorbenia.MelvoBex.EkrKlient
                 if (File.Exists(pathToDials))
                 {
                     Dials.ReadXml(pathToDials);
-                    flag = true;
+                    loaded = true;
                 }
             }
             catch (Exception e)
             {
                 HandleException(e);
             }
-            return flag;
+            return loaded;
         }
         //------------------------------------------------------------------------------
         private void uiCommandManager_CommandPopup(object sender, CommandEventArgs e)
