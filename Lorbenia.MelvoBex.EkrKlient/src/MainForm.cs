@@ -547,13 +547,13 @@ namespace Lorbenia.MelvoBex.EkrKlient
         //------------------------------------------------------------------------------
         static void showBusy(object myClass)
         {
-            MyClass myItem = (MyClass)myClass;
+            MyClass mainWindow = (MyClass)myClass;
             Misc.frmBusy frm = new Misc.frmBusy();
             // The busy form is placed around the centre of the main window, offset by fixed
             // amounts. For example, a window at (100,100) of size 800x600 gives Left
             // 100+400-125=375 and Top 100+300-25=375.
-            frm.Left = myItem.Point.X + myItem.Size.Width / 2 - 125;
-            frm.Top = myItem.Point.Y + myItem.Size.Height / 2 - 25;
+            frm.Left = mainWindow.Point.X + mainWindow.Size.Width / 2 - 125;
+            frm.Top = mainWindow.Point.Y + mainWindow.Size.Height / 2 - 25;
             frm.ShowDialog();
         }
 
