@@ -936,7 +936,6 @@ namespace Lorbenia.MelvoBex.EkrKlient.Misc
 			// page gives firstRecord 40; at 50 per page that is (40 / 50) + 1 = page 1.
 			int firstRecord = (currentPage - 1) * recordsPerPage;
 
-			int value = 0;
 			int selectedvalue = 0;
 			int index = 0;
 
@@ -951,7 +950,6 @@ namespace Lorbenia.MelvoBex.EkrKlient.Misc
 					// appended.
 					for (index = 0; index < cmbRecordsPerPage.Items.Count; index++) 
 					{
-						selectedvalue = value;
 						selectedvalue = Convert.ToInt32(cmbRecordsPerPage.Items[index]);
 						if (selectedvalue >= rpp) 
 						{
