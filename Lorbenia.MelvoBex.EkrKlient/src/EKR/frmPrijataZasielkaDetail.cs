@@ -85,15 +85,14 @@ namespace Lorbenia.MelvoBex.EkrKlient.EKR {
             if(idZasielky == null){
                 return;
             }
-            ConsignmentObjectSimpleListResult result2 = null;
-            result2 = new Communication().ConsignmentObjectSimpleList(idZasielky, MainDialog.EKRtoken);
+            ConsignmentObjectSimpleListResult result = new Communication().ConsignmentObjectSimpleList(idZasielky, MainDialog.EKRtoken);
             // A negative Code means the call failed; the error is shown and no tabs are added.
-            if(result2.Code < 0){
-                MessageBox.Show(result2.Description, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            if(result.Code < 0){
+                MessageBox.Show(result.Description, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 // On an expired login, and only if MainDialog.LoginExpired() returns true, the
                 // whole load is repeated with the renewed token; each retry shows the error box
                 // first, and nothing limits how many times it can recur.
-                if(result2.Code == LoginExpiredCode && MainDialog.LoginExpired()){
+                if(result.Code == LoginExpiredCode && MainDialog.LoginExpired()){
                     LoadPrijataZasielka();
                 }
                 return;
@@ -112,10 +111,10 @@ namespace Lorbenia.MelvoBex.EkrKlient.EKR {
                 // identifier, type and other fields are never shown.
                 this.tabContPrijatyDokument.TabPages.Remove(this.tabPodanie);
             }
-            if(result2 != null && result2.ConsignmentObjectSimpleList != null && result2.ConsignmentObjectSimpleList.Detail != null){
+            if(result != null && result.ConsignmentObjectSimpleList != null && result.ConsignmentObjectSimpleList.Detail != null){
                 // Adds one "Xml" tab per object, in the order the service returns them; an empty
                 // list adds no tabs.
-                foreach(var objekt in result2.ConsignmentObjectSimpleList.Detail) {
+                foreach(var objekt in result.ConsignmentObjectSimpleList.Detail) {
                     TabPage tabPage = new TabPage("Xml");
                     tabContPrijatyDokument.TabPages.Add(tabPage);
 
