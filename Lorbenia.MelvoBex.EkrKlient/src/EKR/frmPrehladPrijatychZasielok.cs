@@ -343,7 +343,7 @@ namespace Lorbenia.MelvoBex.EkrKlient.EKR
                     f = new frmPrijataZasielkaDetail();
                     // The detail form receives the underlying DataRow, including the hidden
                     // external-code columns.
-                    f.FormDoInitialize((DataRow)((DataRowView)gridMain.GetRow().DataRow).Row);                    
+                    f.FormDoInitialize(((DataRowView)gridMain.GetRow().DataRow).Row);                    
                     f.MdiParent = this.MdiParent;
                     f.Show();
                 }

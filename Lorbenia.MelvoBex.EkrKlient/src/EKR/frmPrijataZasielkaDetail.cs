@@ -137,7 +137,7 @@ namespace Lorbenia.MelvoBex.EkrKlient.EKR {
         private void btnDokumenty_Click(object sender, EventArgs e){
             frmPrehladPodani dokumenty = new frmPrehladPodani();
             // The overview opens as an MDI child of the main window, independent of this form.
-            dokumenty.MdiParent = (Form)MainDialog;
+            dokumenty.MdiParent = MainDialog;
             dokumenty.Show();
         }
 
