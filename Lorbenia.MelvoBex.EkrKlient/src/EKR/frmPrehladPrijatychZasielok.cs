@@ -168,27 +168,27 @@ namespace Lorbenia.MelvoBex.EkrKlient.EKR
                 {
                     if (result.ConsignmentList.Detail != null)
                     {
-                        foreach (ConsignmentListDetail option in result.ConsignmentList.Detail)
+                        foreach (ConsignmentListDetail zasielka in result.ConsignmentList.Detail)
                         {
-                            DataRow idr = dtb.NewRow();
+                            DataRow dataRow = dtb.NewRow();
 
-                            idr["Identifikator"] = option.ConsignmentIdentifier;
-                            idr["TypZasielkyExternyKod"] = option.ConsignmentExternalCode;
-                            idr["TypZasielky"] = MainDialog.CISLookupValue("EPortalPodanieList", "ExternyKod", "ZobrazovanyNazov",
-                                                                        option.ConsignmentExternalCode);
+                            dataRow["Identifikator"] = zasielka.ConsignmentIdentifier;
+                            dataRow["TypZasielkyExternyKod"] = zasielka.ConsignmentExternalCode;
+                            dataRow["TypZasielky"] = MainDialog.CISLookupValue("EPortalPodanieList", "ExternyKod", "ZobrazovanyNazov",
+                                                                        zasielka.ConsignmentExternalCode);
 
-                            idr["ModulExternyKod"] = option.ModulExternalCode;
-                            idr["Modul"] = MainDialog.CISLookupValue("EPortalModulList", "ExternyKod", "ZobrazovanyNazov",
-                                                                        option.ModulExternalCode);
+                            dataRow["ModulExternyKod"] = zasielka.ModulExternalCode;
+                            dataRow["Modul"] = MainDialog.CISLookupValue("EPortalModulList", "ExternyKod", "ZobrazovanyNazov",
+                                                                        zasielka.ModulExternalCode);
 
-                            idr["Licencia"] = option.LicenceNumber;
-                            idr["IdentifikatorBiznisPripadu"] = option.BusinessIdentifier;
+                            dataRow["Licencia"] = zasielka.LicenceNumber;
+                            dataRow["IdentifikatorBiznisPripadu"] = zasielka.BusinessIdentifier;
                             // The creation time is converted to local time before display. The
                             // grid then formats it as dd.MM.yyyy HH:mm:ss.
-                            idr["DatumACasVytvorenia"] = option.CreatedDateTime.ToLocalTime();
-                            idr["Precitana"] = option.IsRead;
+                            dataRow["DatumACasVytvorenia"] = zasielka.CreatedDateTime.ToLocalTime();
+                            dataRow["Precitana"] = zasielka.IsRead;
 
-                            dtb.Rows.Add(idr);
+                            dtb.Rows.Add(dataRow);
                             // Each row is accepted straight away, so the bound table holds no
                             // pending additions.
                             dtb.AcceptChanges();
@@ -329,10 +329,10 @@ namespace Lorbenia.MelvoBex.EkrKlient.EKR
                 gridMain.GetRow().Cells["Precitana"].Value = true;
                 gridMain.GetRow().EndEdit();
 
-                string conn = gridMain.GetRow().Cells["Identifikator"].Value.ToString();
+                string idZasielky = gridMain.GetRow().Cells["Identifikator"].Value.ToString();
                 // The detail window's title serves as its key. If a window for this identifier is
                 // already open, it is focused instead of opening a second one.
-                frmPrijataZasielkaDetail f = MainDialog.FindForm<frmPrijataZasielkaDetail>(frmPrijataZasielkaDetail.GetText(conn));
+                frmPrijataZasielkaDetail f = MainDialog.FindForm<frmPrijataZasielkaDetail>(frmPrijataZasielkaDetail.GetText(idZasielky));
 
                 if (f != null)
                 {
