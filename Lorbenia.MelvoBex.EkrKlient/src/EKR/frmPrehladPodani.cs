@@ -31,11 +31,11 @@ namespace Lorbenia.MelvoBex.EkrKlient.EKR {
 		}
 
 		/// <summary>
-		/// Opened for one business identifier, the start date is cleared so older filings are not
+		/// Opened for one consignment identifier, the start date is cleared so older filings are not
 		/// cut off. The identifier is sent with every later query.
 		/// </summary>
-		public void FormDoInitialize(string identifikatorBiznis) {
-			_identifikatorZasielky = identifikatorBiznis;
+		public void FormDoInitialize(string identifikatorZasielky) {
+			_identifikatorZasielky = identifikatorZasielky;
 			calDatumOd.IsNullDate = true;
 
 			Text = GetText(_identifikatorZasielky);
