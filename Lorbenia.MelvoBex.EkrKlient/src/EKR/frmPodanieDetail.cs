@@ -15,7 +15,7 @@ namespace Lorbenia.MelvoBex.EkrKlient.EKR
         private string _idPodania;
         private System.Data.DataRow _dataGridRow;
         private RegistrationDetailResult reg;
-        private RegistrationObjectDetailSimpleResult xml;
+        private RegistrationObjectDetailSimpleResult objekt;
         public Boolean CallSucceeded;
 		private System.ComponentModel.Container components = null;
 		private System.Windows.Forms.Panel pnlSearch;
@@ -82,13 +82,13 @@ namespace Lorbenia.MelvoBex.EkrKlient.EKR
 
             Lorbenia.MelvoBex.EkrInterface.Communication.Communication proxy = new Lorbenia.MelvoBex.EkrInterface.Communication.Communication();
 
-            xml = proxy.RegistrationObjectSimpleGet(_idPodania, MainDialog.EKRtoken);
-            if (xml.Code < 0)
+            objekt = proxy.RegistrationObjectSimpleGet(_idPodania, MainDialog.EKRtoken);
+            if (objekt.Code < 0)
             {
-                MessageBox.Show(xml.Description, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(objekt.Description, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 // After an expired login and a successful re-login, the load is retried and its
                 // result is returned.
-                if (xml.Code == LoginExpiredCode)
+                if (objekt.Code == LoginExpiredCode)
                 {
                     if (MainDialog.LoginExpired())
                     {
@@ -126,7 +126,7 @@ namespace Lorbenia.MelvoBex.EkrKlient.EKR
             }
 
             // The Xml tab is created per load, so calling this method again adds another tab.
-            if (xml != null && xml.RegistrationObjectDetailSimple != null)
+            if (objekt != null && objekt.RegistrationObjectDetailSimple != null)
             {
                 TabPage tpXML = new TabPage("Xml");
                 tabDetail.TabPages.Add(tpXML);
@@ -134,15 +134,15 @@ namespace Lorbenia.MelvoBex.EkrKlient.EKR
                 tpXML.Controls.Add(xmlPanel);
                 // Setting Xml formats and shows it immediately; SignedXml has to be set before the
                 // user can switch to the signed view.
-                xmlPanel.Xml = xml.RegistrationObjectDetailSimple.XmlData;
-                xmlPanel.SignedXml = xml.RegistrationObjectDetailSimple.XmlDataSignedObject;
+                xmlPanel.Xml = objekt.RegistrationObjectDetailSimple.XmlData;
+                xmlPanel.SignedXml = objekt.RegistrationObjectDetailSimple.XmlDataSignedObject;
                 xmlPanel.Dock = DockStyle.Fill;
                 // Default save name is the object code and the case identifier joined by an
                 // underscore, e.g. "OBJ_12345"; it uses the text box, so the detail fields have to
                 // be filled first.
-                xmlPanel.FileName = xml.RegistrationObjectDetailSimple.ObjectExternalCode + "_" + tbIdBiznisPripadu.Text;
+                xmlPanel.FileName = objekt.RegistrationObjectDetailSimple.ObjectExternalCode + "_" + tbIdBiznisPripadu.Text;
                 xmlPanel.Identifikator = (_idPodania != null ? _idPodania : (_dataGridRow != null ? _dataGridRow["RegistrationIdentifier"].ToString() : ""));
-                xmlPanel.TypObjektu = MainDialog.CISLookupValue("EPortalObjektList", "ExternyKod", "ZobrazovanyNazov", xml.RegistrationObjectDetailSimple.ObjectExternalCode);
+                xmlPanel.TypObjektu = MainDialog.CISLookupValue("EPortalObjektList", "ExternyKod", "ZobrazovanyNazov", objekt.RegistrationObjectDetailSimple.ObjectExternalCode);
             }
             return true;
         }
