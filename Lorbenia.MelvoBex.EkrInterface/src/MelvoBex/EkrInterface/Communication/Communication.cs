@@ -72,9 +72,9 @@ namespace Lorbenia.MelvoBex.EkrInterface.Communication
       sb.Replace(@"HKEY_CLASSES_ROOT\", "");
       RegistryKey k = Registry.ClassesRoot.OpenSubKey(sb.ToString(), true);
       k.CreateSubKey("Control").Close();
-      RegistryKey ctrl = k.OpenSubKey("InprocServer32", true);
-      ctrl.SetValue("CodeBase", Assembly.GetExecutingAssembly().CodeBase);
-      ctrl.Close();
+      RegistryKey inprocServer32 = k.OpenSubKey("InprocServer32", true);
+      inprocServer32.SetValue("CodeBase", Assembly.GetExecutingAssembly().CodeBase);
+      inprocServer32.Close();
       k.Close();
     }
 
@@ -85,9 +85,9 @@ namespace Lorbenia.MelvoBex.EkrInterface.Communication
       sb.Replace(@"HKEY_CLASSES_ROOT\", "");
       RegistryKey k = Registry.ClassesRoot.OpenSubKey(sb.ToString(), true);
       k.DeleteSubKey("Control", false);
-      RegistryKey ctrl = k.OpenSubKey("InprocServer32", true);
-      ctrl.DeleteValue("CodeBase", false);
-      ctrl.Close();
+      RegistryKey inprocServer32 = k.OpenSubKey("InprocServer32", true);
+      inprocServer32.DeleteValue("CodeBase", false);
+      inprocServer32.Close();
       k.Close();
     }
 
