@@ -96,7 +96,7 @@ namespace Lorbenia.MelvoBex.EkrInterface.Communication
       pdwSupportedOptions = 0;
       pdwEnabledOptions = 0;
 
-      return 0;
+      return NativeMethods.S_OK;
     }
 
     public int SetInterfaceSafetyOptions(ref Guid riid, int dwOptionSetMask, int dwEnabledOptions)
