@@ -819,7 +819,7 @@ namespace Lorbenia.MelvoBex.EkrInterface.Communication
       errorMessage = "";
       try
       {
-        return (ObjectListDetail)objectList.Detail[index];
+        return objectList.Detail[index];
       }
       catch (Exception e)
       {
