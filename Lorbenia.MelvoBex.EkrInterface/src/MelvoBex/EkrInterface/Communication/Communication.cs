@@ -287,8 +287,7 @@ namespace Lorbenia.MelvoBex.EkrInterface.Communication
           portal.Proxy = proxy;
         }
         SHA256Managed crypt = new SHA256Managed();
-        String hash = String.Empty;
-        hash = Convert.ToBase64String(crypt.ComputeHash(System.Text.Encoding.UTF8.GetBytes(password), 0, System.Text.Encoding.UTF8.GetBytes(password).Length));
+        String hash = Convert.ToBase64String(crypt.ComputeHash(System.Text.Encoding.UTF8.GetBytes(password), 0, System.Text.Encoding.UTF8.GetBytes(password).Length));
 
         loginResult = portal.LoginUP(identifier, hash);
       }
@@ -322,8 +321,7 @@ namespace Lorbenia.MelvoBex.EkrInterface.Communication
       string mesDocument = "";
       try
       {
-        MESError result = MESError.Ok;
-        result = createMES(dataEnvelope, dataObject, uri, externalCode, description, out mesDocument);
+        MESError result = createMES(dataEnvelope, dataObject, uri, externalCode, description, out mesDocument);
         if (result != MESError.Ok)
         {
           Utils.ErrorLog.Log("Lorbenia.MelvoBex.EkrInterface.Communication.CreateDocument 1: " + result.ToString(), ErrorLog.LogType.Error);
