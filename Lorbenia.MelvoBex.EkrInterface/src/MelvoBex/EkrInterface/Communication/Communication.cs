@@ -1920,18 +1920,18 @@ namespace Lorbenia.MelvoBex.EkrInterface.Communication
 
                 if (id == null) return MESError.DataObjectIdMissing;
 
-                string obj = reader.ReadOuterXml();
+                string dataObject = reader.ReadOuterXml();
 
-                string objHash = computeHash(canonicalize(obj));
+                string dataObjectHash = computeHash(canonicalize(dataObject));
 
                 if (dataObjects.ContainsKey(id))
                 {
-                  if (dataObjectsHash[id] != objHash) return MESError.ObjectDuplicity;
+                  if (dataObjectsHash[id] != dataObjectHash) return MESError.ObjectDuplicity;
                   else continue;  // dataObject is already added
                 }
 
-                dataObjects.Add(id, obj);
-                dataObjectsHash.Add(id, objHash);
+                dataObjects.Add(id, dataObject);
+                dataObjectsHash.Add(id, dataObjectHash);
 
                 continue;
               }
