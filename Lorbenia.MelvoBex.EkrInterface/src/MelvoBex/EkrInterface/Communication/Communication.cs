@@ -173,7 +173,7 @@ namespace Lorbenia.MelvoBex.EkrInterface.Communication
           return loginResult;
         }
 
-        controlResources();
+        loadLoginResources();
 
         XmlPluginObject = System.Activator.CreateInstance(XmlPluginType);
         XadesSigObject = System.Activator.CreateInstance(XadesSigType);
@@ -1562,7 +1562,7 @@ namespace Lorbenia.MelvoBex.EkrInterface.Communication
       }
     }
 
-    private void controlResources()
+    private void loadLoginResources()
     {
       Stream strFile;
       Byte[] arrBytes;
