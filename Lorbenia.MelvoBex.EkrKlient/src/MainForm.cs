@@ -526,7 +526,7 @@ namespace Lorbenia.MelvoBex.EkrKlient
                 // The busy form runs on its own thread so it can show while DialsGet blocks this
                 // UI thread. Size and location are copied into the argument so that thread does
                 // not read this form's properties.
-                thShow.Start(new MyClass() { Size = this.Size, Point = this.Location });
+                thShow.Start(new WindowBounds() { Size = this.Size, Point = this.Location });
                 Admin MyAdmin = new Admin();
                 // The result of DialsGet is returned as is. Any exception leaves the result false,
                 // after the cursor is restored and the error is handled.
@@ -545,9 +545,9 @@ namespace Lorbenia.MelvoBex.EkrKlient
             return result;
         }
         //------------------------------------------------------------------------------
-        static void showBusy(object myClass)
+        static void showBusy(object windowBounds)
         {
-            MyClass mainWindow = (MyClass)myClass;
+            WindowBounds mainWindow = (WindowBounds)windowBounds;
             Misc.frmBusy frm = new Misc.frmBusy();
             // The busy form is placed around the centre of the main window, offset by fixed
             // amounts. For example, a window at (100,100) of size 800x600 gives Left

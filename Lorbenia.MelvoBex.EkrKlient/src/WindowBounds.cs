@@ -5,7 +5,7 @@ namespace Lorbenia.MelvoBex.EkrKlient
     /// <summary>
     /// Veľkosť a poloha hlavného okna, ktoré dostane vlákno okna frmBusy.
     /// </summary>
-    public class MyClass
+    public class WindowBounds
     {
         public Size Size { get; set; }
         public Point Point { get; set; }
